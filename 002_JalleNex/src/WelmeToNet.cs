@@ -36,9 +36,9 @@ internal partial class Module1
 
     internal static void bwv() { }
 
-    internal static unsafe sbyte bww(sbyte _Ch, std.locale* _Loc) { return edn(bwu(_Loc), _Ch); }
+    internal static unsafe sbyte bww(sbyte _Ch, std.locale* _Loc) { return CtypeMapFirst(bwu(_Loc), _Ch); }
 
-    internal static unsafe sbyte bwx(sbyte _Ch, std.locale* _Loc) { return edo(bwu(_Loc), _Ch); }
+    internal static unsafe sbyte bwx(sbyte _Ch, std.locale* _Loc) { return CtypeMapSecond(bwu(_Loc), _Ch); }
 
     internal static void bwz(std.cm _Tag) { }
 
@@ -48,7 +48,7 @@ internal partial class Module1
     internal static unsafe bool bxd(std.fm* _Left, std.fm* _Right) { return bmg(_Left, _Right) == 0; }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bxf(sbyte _Ch, std.locale* _Loc) { return edm(bwu(_Loc), (sbyte)4, _Ch); }
+    internal static unsafe bool bxf(sbyte _Ch, std.locale* _Loc) { return CtypeIs(bwu(_Loc), (sbyte)4, _Ch); }
 
     internal static unsafe std.hs* bxg(std.hs* _Istr, std.fm* _Str) { return ejv(_Istr, _Str); }
 
@@ -180,7 +180,7 @@ internal partial class Module1
         while (*_End != 0) _End++;
         _Count = (uint)(int)(_End - _Ptr + 1);
         sbyte* _Copy = (sbyte*)calloc(_Count, 1u);
-        if (_Copy == null) eev();
+        if (_Copy == null) FailWithoutMessage();
         if (0u < _Count)
         {
             int _Offset = (int)(_Copy - _Ptr);
@@ -594,7 +594,7 @@ internal partial class Module1
         bnb((std.fm*)((nint)self + 4), (std.fm*)((nint)r + 4));
         *(int*)((nint)self + 28) = *(int*)((nint)r + 28);
         bnb((std.fm*)((nint)self + 32), (std.fm*)((nint)r + 32));
-        eff((License*)((nint)self + 56), (License*)((nint)r + 56));
+        AssignLicense((License*)((nint)self + 56), (License*)((nint)r + 56));
         return self;
     }
 

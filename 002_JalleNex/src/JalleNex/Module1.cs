@@ -360,6 +360,11 @@ internal partial class Module1
         avl = true;
     }
 
+    internal unsafe static int Main()
+    {
+        return WinMain(null, null, null, 0);
+    }
+
     [STAThread]
     internal unsafe static int WinMain(HINSTANCE__* hInstance, HINSTANCE__* hPrevInstance, sbyte* lpCmd, int nCmd)
     {
@@ -723,7 +728,7 @@ internal partial class Module1
     {
         std.hm* ptr = (std.hm*)(checked((IntPtr)self) + 104);
         dhi(ptr);
-        edx((std.hu*)ptr);
+        DestroyStreamBase((std.hu*)ptr);
     }
 
     internal static unsafe std.afs* des(std.afs* self, void* nullPtr)
@@ -852,14 +857,14 @@ internal partial class Module1
 
     internal static unsafe void dkd(std.aip* self, std.gw* _Newpcvt)
     {
-        if (ehh((std.codecvt_base*)_Newpcvt))
+        if (AlwaysNoConversion((std.codecvt_base*)_Newpcvt))
         {
             *(int*)(checked((IntPtr)self) + 56) = 0;
         }
         else
         {
             *(int*)(checked((IntPtr)self) + 56) = (int)_Newpcvt;
-            ehj((std.ht*)self);
+            InitBuffer((std.ht*)self);
         }
     }
 
@@ -1051,7 +1056,7 @@ internal partial class Module1
 
     internal static unsafe std.locale* bju(std.locale* self)
     {
-        *(int*)(checked((IntPtr)self) + 4) = eew(true);
+        *(int*)(checked((IntPtr)self) + 4) = (int)InitLocale(true);
         return self;
     }
 

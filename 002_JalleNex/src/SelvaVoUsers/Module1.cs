@@ -642,7 +642,7 @@ unsafe partial class Module1
     /// SetValue ... 
     /// </summary>
     internal static int cpu(ATL.COleDateTime* self, _SYSTEMTIME* systimeSrc) {
-        return coe(systimeSrc, (double*)self);
+        return SystemTimeToVariantTime(systimeSrc, (double*)self);
     }
 
     /// <summary>
@@ -727,8 +727,8 @@ unsafe partial class Module1
     /// An in/out parameter to track the current read position in the buffer
     /// </param>
     internal static void cqg(Module* self, std.xn* v, int* readIndex) {
-        elm((int*)self, v, readIndex);
-        efj((ATL.COleDateTime*)((byte*)self + 4), v, readIndex);
+        Serialize((int*)self, v, readIndex);
+        Serialize((ATL.COleDateTime*)((byte*)self + 4), v, readIndex);
     }
 
     /// <summary>
@@ -738,8 +738,8 @@ unsafe partial class Module1
     /// The buffer to write to
     /// </param>
     internal static void cqh(Module* self, std.xn* v, int* readIndex) {
-        eln(v, (int*)self, readIndex);
-        efk(v, (ATL.COleDateTime*)((byte*)self + 4), readIndex);
+        Deserialize(v, (int*)self, readIndex);
+        Deserialize(v, (ATL.COleDateTime*)((byte*)self + 4), readIndex);
     }
 
     internal static void crs() {

@@ -15,7 +15,7 @@ internal partial class Module1
 
 	internal unsafe static sbyte* strstr(sbyte* _String, sbyte* _SubString)
 	{
-		return eij(_String, _SubString);
+		return FindSubstring(_String, _SubString);
 	}
 
 	internal static int HRESULT_FROM_WIN32(uint x)
@@ -83,7 +83,7 @@ internal partial class Module1
 	internal unsafe static int bet(ATL.CComCriticalSection* self)
 	{
 		int hr = 0;
-		if (ecy((_RTL_CRITICAL_SECTION*)self, 0u, 0u) == 0)
+		if (InitCriticalSection((_RTL_CRITICAL_SECTION*)self, 0u, 0u) == 0)
 		{
 			uint lastError = GetLastError();
 			hr = unchecked(((int)lastError <= 0) ? (int)lastError : (int)(lastError & 0xFFFFu | 0x80070000u));
@@ -144,7 +144,7 @@ internal partial class Module1
 		}
 		else
 		{
-			result = ((byteLen != 0u) ? SysAllocStringByteLen((void*)(*(int*)self), SysStringByteLen((char*)byteLen)) : SysAllocStringByteLen(null, 0u));
+			result = ((byteLen != 0u) ? SysAllocStringByteLen((sbyte*)(*(int*)self), SysStringByteLen((char*)byteLen)) : SysAllocStringByteLen(null, 0u));
 		}
 
 		return result;
@@ -218,7 +218,7 @@ internal partial class Module1
 	[SpecialName]
 	internal unsafe static CArchive* bgw(CArchive* self, CArchive* arSrc)
 	{
-		edy((ATL.dj*)((byte*)self + 20));
+		ConstructAtlObject((ATL.dj*)((byte*)self + 20));
 		return self;
 	}
 
@@ -528,7 +528,7 @@ internal partial class Module1
 		{
 			if (uint.MaxValue / _Sz < _Count)
 			{
-				eev();
+				FailWithoutMessage();
 			}
 
 			void* ptr;
@@ -538,7 +538,7 @@ internal partial class Module1
 				var paddedCount = byteCount + 35u;
 				if (paddedCount <= byteCount)
 				{
-					eev();
+					FailWithoutMessage();
 				}
 
 				var rawAddress = (uint)@new(paddedCount);
@@ -825,19 +825,19 @@ internal partial class Module1
 	{
 		var ptr = (std.fx*)((byte*)self + 96);
 		bne(ptr);
-		edx((std.hu*)ptr);
+		DestroyStreamBase((std.hu*)ptr);
 	}
 
 	internal unsafe static sbyte* strlstr(sbyte* _Str, sbyte* _SubStr)
 	{
 		sbyte* result = null;
-		_Str = eij(_Str, _SubStr);
+		_Str = FindSubstring(_Str, _SubStr);
 		if (_Str != null)
 		{
 			do
 			{
 				result = _Str;
-				_Str = eij(_Str + 1, _SubStr);
+				_Str = FindSubstring(_Str + 1, _SubStr);
 			} while (_Str != null);
 		}
 

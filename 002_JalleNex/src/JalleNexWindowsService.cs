@@ -1,0 +1,9 @@
+using System.ServiceProcess;
+
+internal class JalleNexWindowsService : ServiceBase
+{
+    public JalleNexWindowsService()
+    {
+        ServiceName = "JalleNex";
+    }
+}

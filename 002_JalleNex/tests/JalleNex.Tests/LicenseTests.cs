@@ -1,0 +1,50 @@
+using Xunit;
+
+public unsafe class LicenseTests
+{
+    static ProductLicense* License(byte* mem, int id, int productId, double date, byte userCount)
+    {
+        ProductLicense* license = Module1.csb((ProductLicense*)mem);
+        Module1.csg(license, id);
+        Module1.csi(license, productId);
+        Native.Date(mem + 8, date);
+        Module1.csn(license, userCount);
+        return license;
+    }
+
+    [Fact]
+    public void ProductLicensesAreEqualWhenEveryFieldIs()
+    {
+        byte* a = stackalloc byte[36];
+        byte* b = stackalloc byte[36];
+        Assert.True(Module1.cse(License(a, 1, 3, 45000, 5), License(b, 1, 3, 45000, 5)));
+        Assert.False(Module1.csf(License(a, 1, 3, 45000, 5), License(b, 1, 3, 45000, 5)));
+
+        Assert.False(Module1.cse(License(a, 1, 3, 45000, 5), License(b, 2, 3, 45000, 5)));
+        Assert.False(Module1.cse(License(a, 1, 3, 45000, 5), License(b, 1, 4, 45000, 5)));
+        Assert.False(Module1.cse(License(a, 1, 3, 45000, 5), License(b, 1, 3, 45001, 5)));
+        Assert.True(Module1.csf(License(a, 1, 3, 45000, 5), License(b, 1, 3, 45000, 6)));
+    }
+
+    [Fact]
+    public void ModulesAreEqualWithTheSameIdAndDate()
+    {
+        byte* a = stackalloc byte[16];
+        byte* b = stackalloc byte[16];
+        Module1.cqc((Module*)a, 4);
+        Module1.cqc((Module*)b, 4);
+        Native.Date(a + 4, 45000);
+        Native.Date(b + 4, 45000);
+        Assert.True(Module1.cqa((Module*)a, (Module*)b));
+        Assert.False(Module1.cqb((Module*)a, (Module*)b));
+
+        Native.Date(b + 4, 45000, 2);
+        Assert.False(Module1.cqa((Module*)a, (Module*)b));
+        Assert.True(Module1.cqb((Module*)a, (Module*)b));
+
+        Native.Date(b + 4, 45000);
+        Module1.cqc((Module*)b, 5);
+        Assert.False(Module1.cqa((Module*)a, (Module*)b));
+        Assert.True(Module1.cqb((Module*)a, (Module*)b));
+    }
+}
