@@ -402,7 +402,6 @@ internal partial class Module1
 
     internal static unsafe void cdj(std.lt* _Al, std.fm* _Ptr, std.fm* _Src)
     {
-        basic_string_tidy(_Ptr, 1u, false, 0u);
         bri(_Ptr, _Src);
     }
 
