@@ -634,14 +634,14 @@ unsafe partial class Module1
     /// <summary>
     /// GetStatus ... 
     /// </summary>
-    internal static ATL.COleDateTime.DateTimeStatus cpt(ATL.COleDateTime* self) {
+    internal static ATL.COleDateTime.DateTimeStatus GetDateStatus(ATL.COleDateTime* self) {
         return (ATL.COleDateTime.DateTimeStatus)(*(int*)((byte*)self + 8));
     }
 
     /// <summary>
     /// SetValue ... 
     /// </summary>
-    internal static int cpu(ATL.COleDateTime* self, _SYSTEMTIME* systimeSrc) {
+    internal static int SetDateValue(ATL.COleDateTime* self, _SYSTEMTIME* systimeSrc) {
         return SystemTimeToVariantTime(systimeSrc, (double*)self);
     }
 
@@ -652,7 +652,7 @@ unsafe partial class Module1
     /// Another date to compare
     /// </param>
     [return: MarshalAs (UnmanagedType.U1)]
-    internal static bool cpv(ATL.COleDateTime* self, ATL.COleDateTime* date) {
+    internal static bool DatesEqual(ATL.COleDateTime* self, ATL.COleDateTime* date) {
         int status = *(int*)((byte*)self + 8);
         if (status != *(int*)((byte*)date + 8)) {
             return false;
@@ -673,8 +673,8 @@ unsafe partial class Module1
     /// Another date to compare
     /// </param>
     [return: MarshalAs (UnmanagedType.U1)]
-    internal static bool cpw(ATL.COleDateTime* self, ATL.COleDateTime* date) {
-        return !cpv(self, date);
+    internal static bool DatesNotEqual(ATL.COleDateTime* self, ATL.COleDateTime* date) {
+        return !DatesEqual(self, date);
     }
 
     /// <summary>
@@ -685,7 +685,7 @@ unsafe partial class Module1
         if (*(int*)self != *(int*)module) {
             return false;
         }
-        return cpv((ATL.COleDateTime*)((byte*)self + 4), (ATL.COleDateTime*)((byte*)module + 4));
+        return DatesEqual((ATL.COleDateTime*)((byte*)self + 4), (ATL.COleDateTime*)((byte*)module + 4));
     }
 
     /// <summary>
@@ -694,7 +694,7 @@ unsafe partial class Module1
     [return: MarshalAs (UnmanagedType.U1)]
     internal static bool cqb(Module* self, Module* module) {
         return *(int*)self != *(int*)module
-            || !cpv((ATL.COleDateTime*)((byte*)self + 4), (ATL.COleDateTime*)((byte*)module + 4));
+            || !DatesEqual((ATL.COleDateTime*)((byte*)self + 4), (ATL.COleDateTime*)((byte*)module + 4));
     }
 
     /// <summary>
@@ -769,14 +769,14 @@ unsafe partial class Module1
     /// <returns>
     /// The number of days in this span
     /// </returns>
-    internal static double crw(ATL.COleDateTimeSpan* self) {
+    internal static double GetSpanTotalDays(ATL.COleDateTimeSpan* self) {
         return *(double*)self;
     }
 
     /// <summary>
     /// CheckRange ... 
     /// </summary>
-    internal static void crx(ATL.COleDateTimeSpan* self) {
+    internal static void CheckSpanRange(ATL.COleDateTimeSpan* self) {
         double value = *(double*)self;
         if (value < -3.615897e+06 || value > 3.615897e+06) {
             *(int*)((byte*)self + 8) = 1;
@@ -819,7 +819,7 @@ unsafe partial class Module1
         if (*(int*)((byte*)self + 4) != *(int*)((byte*)lic + 4)) {
             return false;
         }
-        if (!cpv((ATL.COleDateTime*)((byte*)self + 8), (ATL.COleDateTime*)((byte*)lic + 8))) {
+        if (!DatesEqual((ATL.COleDateTime*)((byte*)self + 8), (ATL.COleDateTime*)((byte*)lic + 8))) {
             return false;
         }
         if (*((byte*)self + 20) != *((byte*)lic + 20)) {

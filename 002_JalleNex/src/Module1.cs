@@ -428,7 +428,7 @@ internal partial class Module1
         return (byte)result != 0;
     }
 
-    internal static unsafe bool dds(ATL.COleDateTime* self, ATL.COleDateTime* date)
+    internal static unsafe bool DateBefore(ATL.COleDateTime* self, ATL.COleDateTime* date)
     {
         if (*(int*)(checked((IntPtr)self) + 8) == 0 && 0 == *(int*)(checked((IntPtr)date) + 8))
         {
@@ -472,7 +472,7 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe bool ddt(ATL.COleDateTime* self, ATL.COleDateTime* date)
+    internal static unsafe bool DateAfter(ATL.COleDateTime* self, ATL.COleDateTime* date)
     {
         if (*(int*)(checked((IntPtr)self) + 8) == 0 && 0 == *(int*)(checked((IntPtr)date) + 8))
         {
