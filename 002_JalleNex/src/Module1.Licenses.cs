@@ -681,7 +681,7 @@ unsafe partial class Module1
     /// operator== ... 
     /// </summary>
     [return: MarshalAs (UnmanagedType.U1)]
-    internal static bool cqa(Module* self, Module* module) {
+    internal static bool ModulesEqual(Module* self, Module* module) {
         if (*(int*)self != *(int*)module) {
             return false;
         }
@@ -692,7 +692,7 @@ unsafe partial class Module1
     /// operator!= ... 
     /// </summary>
     [return: MarshalAs (UnmanagedType.U1)]
-    internal static bool cqb(Module* self, Module* module) {
+    internal static bool ModulesNotEqual(Module* self, Module* module) {
         return *(int*)self != *(int*)module
             || !DatesEqual((ATL.COleDateTime*)((byte*)self + 4), (ATL.COleDateTime*)((byte*)module + 4));
     }
@@ -703,7 +703,7 @@ unsafe partial class Module1
     /// <param name="Id">
     /// Module ID
     /// </param>
-    internal static void cqc(Module* self, int Id) {
+    internal static void SetModuleId(Module* self, int Id) {
         *(int*)self = Id;
     }
 
@@ -713,7 +713,7 @@ unsafe partial class Module1
     /// <returns>
     /// The Module ID
     /// </returns>
-    internal static int cqd(Module* self) {
+    internal static int GetModuleId(Module* self) {
         return *(int*)self;
     }
 
@@ -726,7 +726,7 @@ unsafe partial class Module1
     /// <param name="readIndex">
     /// An in/out parameter to track the current read position in the buffer
     /// </param>
-    internal static void cqg(Module* self, std.xn* v, int* readIndex) {
+    internal static void ReadModule(Module* self, std.xn* v, int* readIndex) {
         Serialize((int*)self, v, readIndex);
         Serialize((ATL.COleDateTime*)((byte*)self + 4), v, readIndex);
     }
@@ -737,7 +737,7 @@ unsafe partial class Module1
     /// <param name="v">
     /// The buffer to write to
     /// </param>
-    internal static void cqh(Module* self, std.xn* v, int* readIndex) {
+    internal static void WriteModule(Module* self, std.xn* v, int* readIndex) {
         Deserialize(v, (int*)self, readIndex);
         Deserialize(v, (ATL.COleDateTime*)((byte*)self + 4), readIndex);
     }

@@ -744,7 +744,7 @@ internal partial class Module1
 
         for (uint i = 0u; i < count; i++)
         {
-            if (!cqa(*cth(modules, i), *cth(_Right, i)))
+            if (!ModulesEqual(*cth(modules, i), *cth(_Right, i)))
             {
                 return false;
             }

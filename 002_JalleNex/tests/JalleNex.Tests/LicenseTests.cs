@@ -31,20 +31,20 @@ public unsafe class LicenseTests
     {
         byte* a = stackalloc byte[16];
         byte* b = stackalloc byte[16];
-        Module1.cqc((Module*)a, 4);
-        Module1.cqc((Module*)b, 4);
+        Module1.SetModuleId((Module*)a, 4);
+        Module1.SetModuleId((Module*)b, 4);
         Native.Date(a + 4, 45000);
         Native.Date(b + 4, 45000);
-        Assert.True(Module1.cqa((Module*)a, (Module*)b));
-        Assert.False(Module1.cqb((Module*)a, (Module*)b));
+        Assert.True(Module1.ModulesEqual((Module*)a, (Module*)b));
+        Assert.False(Module1.ModulesNotEqual((Module*)a, (Module*)b));
 
         Native.Date(b + 4, 45000, 2);
-        Assert.False(Module1.cqa((Module*)a, (Module*)b));
-        Assert.True(Module1.cqb((Module*)a, (Module*)b));
+        Assert.False(Module1.ModulesEqual((Module*)a, (Module*)b));
+        Assert.True(Module1.ModulesNotEqual((Module*)a, (Module*)b));
 
         Native.Date(b + 4, 45000);
-        Module1.cqc((Module*)b, 5);
-        Assert.False(Module1.cqa((Module*)a, (Module*)b));
-        Assert.True(Module1.cqb((Module*)a, (Module*)b));
+        Module1.SetModuleId((Module*)b, 5);
+        Assert.False(Module1.ModulesEqual((Module*)a, (Module*)b));
+        Assert.True(Module1.ModulesNotEqual((Module*)a, (Module*)b));
     }
 }
