@@ -244,17 +244,17 @@ unsafe partial class Module1
     }
 
     internal static void ckw(std.ys* self) {
-        csc((ProductLicense*)((byte*)self + 4));
+        DestroyProductLicense((ProductLicense*)((byte*)self + 4));
     }
 
     internal static std.ys* ckx(std.ys* self, std.ys* source) {
         *(byte*)self = *(byte*)source;
-        csb((ProductLicense*)((byte*)self + 4), (ProductLicense*)((byte*)source + 4));
+        ConstructProductLicense((ProductLicense*)((byte*)self + 4), (ProductLicense*)((byte*)source + 4));
         return self;
     }
 
     internal static void* clb(ProductLicense* self, uint flags) {
-        csc(self);
+        DestroyProductLicense(self);
         if ((flags & 1u) != 0u) {
             delete((void*)self, 36u);
         }
@@ -473,7 +473,7 @@ unsafe partial class Module1
 
     internal static std.ys* cna(std.ys* self, bool* _Val1, ProductLicense* _Val2) {
         *(byte*)self = *(byte*)_Val1;
-        csb((ProductLicense*)((byte*)self + 4), _Val2);
+        ConstructProductLicense((ProductLicense*)((byte*)self + 4), _Val2);
         return self;
     }
 
@@ -812,7 +812,7 @@ unsafe partial class Module1
     /// operator== ... 
     /// </summary>
     [return: MarshalAs (UnmanagedType.U1)]
-    internal static bool cse(ProductLicense* self, ProductLicense* lic) {
+    internal static bool ProductLicensesEqual(ProductLicense* self, ProductLicense* lic) {
         if (*(int*)self != *(int*)lic) {
             return false;
         }
@@ -832,21 +832,21 @@ unsafe partial class Module1
     /// operator!= ... 
     /// </summary>
     [return: MarshalAs (UnmanagedType.U1)]
-    internal static bool csf(ProductLicense* self, ProductLicense* lic) {
-        return !cse(self, lic);
+    internal static bool ProductLicensesNotEqual(ProductLicense* self, ProductLicense* lic) {
+        return !ProductLicensesEqual(self, lic);
     }
 
     /// <summary>
     /// set_Id ... 
     /// </summary>
-    internal static void csg(ProductLicense* self, int Id) {
+    internal static void SetProductLicenseId(ProductLicense* self, int Id) {
         *(int*)self = Id;
     }
 
     /// <summary>
     /// get_Id ... 
     /// </summary>
-    internal static int csh(ProductLicense* self) {
+    internal static int GetProductLicenseId(ProductLicense* self) {
         return *(int*)self;
     }
 
@@ -856,7 +856,7 @@ unsafe partial class Module1
     /// <param name="ProductId">
     /// Product ID
     /// </param>
-    internal static void csi(ProductLicense* self, int ProductId) {
+    internal static void SetProductId(ProductLicense* self, int ProductId) {
         *(int*)((byte*)self + 4) = ProductId;
     }
 
@@ -866,7 +866,7 @@ unsafe partial class Module1
     /// <returns>
     /// The Product ID
     /// </returns>
-    internal static int csj(ProductLicense* self) {
+    internal static int GetProductId(ProductLicense* self) {
         return *(int*)((byte*)self + 4);
     }
 
@@ -876,7 +876,7 @@ unsafe partial class Module1
     /// <param name="UserCount">
     /// Simultaneous User Count
     /// </param>
-    internal static void csn(ProductLicense* self, byte UserCount) {
+    internal static void SetUserCount(ProductLicense* self, byte UserCount) {
         *((byte*)self + 20) = UserCount;
     }
 
@@ -886,7 +886,7 @@ unsafe partial class Module1
     /// <returns>
     /// The user count
     /// </returns>
-    internal static byte cso(ProductLicense* self) {
+    internal static byte GetUserCount(ProductLicense* self) {
         return *((byte*)self + 20);
     }
 

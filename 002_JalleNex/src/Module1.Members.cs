@@ -720,7 +720,7 @@ internal partial class Module1
 
         for (uint i = 0u; i < count; i++)
         {
-            if (!cse(*clm((std.yt*)self, i), *clm(_Right, i)))
+            if (!ProductLicensesEqual(*clm((std.yt*)self, i), *clm(_Right, i)))
             {
                 return false;
             }
@@ -802,7 +802,7 @@ internal partial class Module1
     /// <summary>
     /// ProductLicense constructor: Id +0, ProductId +4, date +8, UserCount +20, modules +24 
     /// </summary>
-    internal static unsafe ProductLicense* csb(ProductLicense* self)
+    internal static unsafe ProductLicense* ConstructProductLicense(ProductLicense* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -812,24 +812,24 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe ProductLicense* csb(ProductLicense* self, ProductLicense* _Right)
+    internal static unsafe ProductLicense* ConstructProductLicense(ProductLicense* self, ProductLicense* _Right)
     {
         memmove(self, _Right, 24u);
         pointer_vector_copy((byte*)self + 24, (byte*)_Right + 24);
         return self;
     }
 
-    internal static unsafe void csc(ProductLicense* self)
+    internal static unsafe void DestroyProductLicense(ProductLicense* self)
     {
         cua((std.aav*)((byte*)self + 24));
     }
 
-    internal static unsafe ProductLicense* csd(ProductLicense* self, ProductLicense* _Right)
+    internal static unsafe ProductLicense* AssignProductLicense(ProductLicense* self, ProductLicense* _Right)
     {
         if (self != _Right)
         {
-            csc(self);
-            csb(self, _Right);
+            DestroyProductLicense(self);
+            ConstructProductLicense(self, _Right);
         }
 
         return self;

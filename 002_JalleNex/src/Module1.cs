@@ -584,7 +584,7 @@ internal partial class Module1
     internal static unsafe std.ys* det(std.ys* self, std.ys* _Right)
     {
         *(sbyte*)self = *(sbyte*)_Right;
-        csd((ProductLicense*)((IntPtr)self + 4), (ProductLicense*)((IntPtr)_Right + 4));
+        AssignProductLicense((ProductLicense*)((IntPtr)self + 4), (ProductLicense*)((IntPtr)_Right + 4));
         return self;
     }
 
@@ -650,7 +650,7 @@ internal partial class Module1
     internal static unsafe std.ys* dfc(std.ys* self)
     {
         *(sbyte*)self = 0;
-        csb((ProductLicense*)((IntPtr)self + 4));
+        ConstructProductLicense((ProductLicense*)((IntPtr)self + 4));
         return self;
     }
 

@@ -4,11 +4,11 @@ public unsafe class LicenseTests
 {
     static ProductLicense* License(byte* mem, int id, int productId, double date, byte userCount)
     {
-        ProductLicense* license = Module1.csb((ProductLicense*)mem);
-        Module1.csg(license, id);
-        Module1.csi(license, productId);
+        ProductLicense* license = Module1.ConstructProductLicense((ProductLicense*)mem);
+        Module1.SetProductLicenseId(license, id);
+        Module1.SetProductId(license, productId);
         Native.Date(mem + 8, date);
-        Module1.csn(license, userCount);
+        Module1.SetUserCount(license, userCount);
         return license;
     }
 
@@ -17,13 +17,13 @@ public unsafe class LicenseTests
     {
         byte* a = stackalloc byte[36];
         byte* b = stackalloc byte[36];
-        Assert.True(Module1.cse(License(a, 1, 3, 45000, 5), License(b, 1, 3, 45000, 5)));
-        Assert.False(Module1.csf(License(a, 1, 3, 45000, 5), License(b, 1, 3, 45000, 5)));
+        Assert.True(Module1.ProductLicensesEqual(License(a, 1, 3, 45000, 5), License(b, 1, 3, 45000, 5)));
+        Assert.False(Module1.ProductLicensesNotEqual(License(a, 1, 3, 45000, 5), License(b, 1, 3, 45000, 5)));
 
-        Assert.False(Module1.cse(License(a, 1, 3, 45000, 5), License(b, 2, 3, 45000, 5)));
-        Assert.False(Module1.cse(License(a, 1, 3, 45000, 5), License(b, 1, 4, 45000, 5)));
-        Assert.False(Module1.cse(License(a, 1, 3, 45000, 5), License(b, 1, 3, 45001, 5)));
-        Assert.True(Module1.csf(License(a, 1, 3, 45000, 5), License(b, 1, 3, 45000, 6)));
+        Assert.False(Module1.ProductLicensesEqual(License(a, 1, 3, 45000, 5), License(b, 2, 3, 45000, 5)));
+        Assert.False(Module1.ProductLicensesEqual(License(a, 1, 3, 45000, 5), License(b, 1, 4, 45000, 5)));
+        Assert.False(Module1.ProductLicensesEqual(License(a, 1, 3, 45000, 5), License(b, 1, 3, 45001, 5)));
+        Assert.True(Module1.ProductLicensesNotEqual(License(a, 1, 3, 45000, 5), License(b, 1, 3, 45000, 6)));
     }
 
     [Fact]
