@@ -19,7 +19,7 @@ internal partial class Module1
 
     internal static unsafe Module*** cuk(std.aay* self)
     {
-        return (Module***)(checked((IntPtr)self) + 8);
+        return (Module***)((byte*)self + 8);
     }
 
     internal static unsafe std.aaz* ekq(std.aay* self)
@@ -34,9 +34,8 @@ internal partial class Module1
 
     internal static unsafe uint cuo(std.aav* self, uint _Count)
     {
-        uint result;
         uint num;
-        uint num2 = (uint)(*(int*)(checked((IntPtr)self) + 8) - *(int*)self >> 2);
+        uint num2 = (uint)(*(int*)((byte*)self + 8) - *(int*)self >> 2);
         uint num3 = num2 >> 1;
         if (1073741823u - num3 < num2)
         {
@@ -47,19 +46,12 @@ internal partial class Module1
             num = num3 + num2;
         }
 
-        result = num;
-        uint result2;
         if (num >= _Count)
         {
-            result2 = result;
-        }
-        else
-        {
-            result2 = _Count;
+            return num;
         }
 
-        result = result2;
-        return result;
+        return _Count;
     }
 
     internal static unsafe uint cuq(std.aav* self)
@@ -69,7 +61,7 @@ internal partial class Module1
 
     internal static unsafe uint cur(std.aav* self)
     {
-        return (uint)(*(int*)(checked((IntPtr)self) + 8) - *(int*)(checked((IntPtr)self) + 4) >> 2);
+        return (uint)(*(int*)((byte*)self + 8) - *(int*)((byte*)self + 4) >> 2);
     }
 
     internal static unsafe std.aaz* ekr(std.aba* self)
@@ -94,7 +86,7 @@ internal partial class Module1
 
     internal static unsafe Module*** eks(std.aay* self)
     {
-        return (Module***)(checked((IntPtr)self) + 8);
+        return (Module***)((byte*)self + 8);
     }
 
     internal static unsafe std.abb* ekt(std.aay* self)
@@ -104,7 +96,7 @@ internal partial class Module1
 
     internal static unsafe uint cuv(std.aav* self)
     {
-        return (uint)(*(int*)(checked((IntPtr)self) + 8) - *(int*)self >> 2);
+        return (uint)(*(int*)((byte*)self + 8) - *(int*)self >> 2);
     }
 
     internal static unsafe void cuw(std.abd* self, Module** _Ptr, uint _Count)
@@ -145,8 +137,8 @@ internal partial class Module1
     internal static unsafe std.aba* cvc(std.aba* self, std._Zero_then_variadic_args_t tag)
     {
         *(int*)self = 0;
-        *(int*)(checked((IntPtr)self) + 4) = 0;
-        *(int*)(checked((IntPtr)self) + 8) = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
         return self;
     }
 
@@ -162,16 +154,16 @@ internal partial class Module1
 
     internal static unsafe Module** cvf(std.aav* self, Module** _First, Module** _Last, Module** _Ptr)
     {
-        uint num = (uint)unchecked((int)(checked(unchecked((nint)_Last) - (nint)_First)));
-        memmove(_Ptr, _First, checked((nuint)num));
-        return checked(unchecked((Module**)((nint)(int)num + (nint)_Ptr)));
+        uint num = (uint)((byte*)_Last - (byte*)_First);
+        memmove(_Ptr, _First, num);
+        return (Module**)((byte*)_Ptr + num);
     }
 
     internal static unsafe std.aaz* cvg(std.aaz* self)
     {
         *(int*)self = 0;
-        *(int*)(checked((IntPtr)self) + 4) = 0;
-        *(int*)(checked((IntPtr)self) + 8) = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
         return self;
     }
 
@@ -191,9 +183,9 @@ internal partial class Module1
 
     internal static unsafe Module** cvl(Module** _First, Module** _Last, Module** _Dest, std.abb* _Al)
     {
-        uint num = (uint)unchecked((int)(checked(unchecked((nint)_Last) - (nint)_First)));
-        memmove(_Dest, _First, checked((nuint)num));
-        return checked(unchecked((Module**)((nint)(int)num + (nint)_Dest)));
+        uint num = (uint)((byte*)_Last - (byte*)_First);
+        memmove(_Dest, _First, num);
+        return (Module**)((byte*)_Dest + num);
     }
 
     internal static unsafe void cvm(std.abb* self, Module** _Ptr, Module** _Val)
@@ -211,9 +203,9 @@ internal partial class Module1
 
     internal static unsafe Module** cvo(Module** _First, Module** _Last, Module** _Dest, std.abb* _Al)
     {
-        uint num = (uint)unchecked((int)(checked(unchecked((nint)_Last) - (nint)_First)));
-        memmove(_Dest, _First, checked((nuint)num));
-        return checked(unchecked((Module**)((nint)(int)num + (nint)_Dest)));
+        uint num = (uint)((byte*)_Last - (byte*)_First);
+        memmove(_Dest, _First, num);
+        return (Module**)((byte*)_Dest + num);
     }
 
     internal static unsafe Module*** cvp(Module*** _Dest, Module** _Src)
@@ -242,9 +234,9 @@ internal partial class Module1
 
     internal static unsafe Module** cvt(Module** _First, Module** _Last, Module** _Dest, std.abb* __unnamed003, std._Really_trivial_ptr_iterator_tag __unnamed004, std.cm __unnamed005)
     {
-        uint num = (uint)unchecked((int)(checked(unchecked((nint)_Last) - (nint)_First)));
-        memmove(_Dest, _First, checked((nuint)num));
-        return checked(unchecked((Module**)((nint)(int)num + (nint)_Dest)));
+        uint num = (uint)((byte*)_Last - (byte*)_First);
+        memmove(_Dest, _First, num);
+        return (Module**)((byte*)_Dest + num);
     }
 
     internal static unsafe void cvu(std.abd* self, Module** _Ptr, Module** _Val)
@@ -257,9 +249,9 @@ internal partial class Module1
 
     internal static unsafe Module** cvv(Module** _First, Module** _Last, Module** _Dest)
     {
-        uint num = (uint)unchecked((int)(checked(unchecked((nint)_Last) - (nint)_First)));
-        memmove(_Dest, _First, checked((nuint)num));
-        return checked(unchecked((Module**)((nint)(int)num + (nint)_Dest)));
+        uint num = (uint)((byte*)_Last - (byte*)_First);
+        memmove(_Dest, _First, num);
+        return (Module**)((byte*)_Dest + num);
     }
 
     internal static unsafe void cxg()
@@ -415,22 +407,12 @@ internal partial class Module1
 
     internal static unsafe bool ddn(ATL.COleDateTime* self, _SYSTEMTIME* sysTime)
     {
-        int result;
-        if (*(int*)(checked((IntPtr)self) + 8) == 0 && VariantTimeToSystemTime(*(double*)self, sysTime) == 1)
-        {
-            result = 1;
-        }
-        else
-        {
-            result = 0;
-        }
-
-        return (byte)result != 0;
+        return *(int*)((byte*)self + 8) == 0 && VariantTimeToSystemTime(*(double*)self, sysTime) == 1;
     }
 
     internal static unsafe bool DateBefore(ATL.COleDateTime* self, ATL.COleDateTime* date)
     {
-        if (*(int*)(checked((IntPtr)self) + 8) == 0 && 0 == *(int*)(checked((IntPtr)date) + 8))
+        if (*(int*)((byte*)self + 8) == 0 && 0 == *(int*)((byte*)date + 8))
         {
             double num = *(double*)self;
             double reference;
@@ -456,17 +438,7 @@ internal partial class Module1
                 reference2 = num4;
             }
 
-            int result;
-            if (reference < reference2)
-            {
-                result = 1;
-            }
-            else
-            {
-                result = 0;
-            }
-
-            return (byte)result != 0;
+            return reference < reference2;
         }
 
         return false;
@@ -474,7 +446,7 @@ internal partial class Module1
 
     internal static unsafe bool DateAfter(ATL.COleDateTime* self, ATL.COleDateTime* date)
     {
-        if (*(int*)(checked((IntPtr)self) + 8) == 0 && 0 == *(int*)(checked((IntPtr)date) + 8))
+        if (*(int*)((byte*)self + 8) == 0 && 0 == *(int*)((byte*)date + 8))
         {
             double num = *(double*)self;
             double reference;
@@ -500,17 +472,7 @@ internal partial class Module1
                 reference2 = num4;
             }
 
-            int result;
-            if (reference > reference2)
-            {
-                result = 1;
-            }
-            else
-            {
-                result = 0;
-            }
-
-            return (byte)result != 0;
+            return reference > reference2;
         }
 
         return false;
@@ -567,7 +529,7 @@ internal partial class Module1
 
     internal static unsafe void deq(std.afs* self)
     {
-        uint num = (uint)(*(int*)(checked((IntPtr)self) + 4));
+        uint num = (uint)(*(int*)((byte*)self + 4));
         if (num != 0)
         {
             del(num);
@@ -577,20 +539,20 @@ internal partial class Module1
     internal static unsafe std.afs* des(std.afs* self)
     {
         *(int*)self = 0;
-        *(int*)(checked((IntPtr)self) + 4) = 0;
+        *(int*)((byte*)self + 4) = 0;
         return self;
     }
 
     internal static unsafe std.ys* det(std.ys* self, std.ys* _Right)
     {
         *(sbyte*)self = *(sbyte*)_Right;
-        AssignProductLicense((ProductLicense*)((IntPtr)self + 4), (ProductLicense*)((IntPtr)_Right + 4));
+        AssignProductLicense((ProductLicense*)((byte*)self + 4), (ProductLicense*)((byte*)_Right + 4));
         return self;
     }
 
     internal static unsafe void dex(std.afz* self)
     {
-        uint num = (uint)(*(int*)(checked((IntPtr)self) + 4));
+        uint num = (uint)(*(int*)((byte*)self + 4));
         if (num != 0)
         {
             del(num);
@@ -605,15 +567,15 @@ internal partial class Module1
     internal static unsafe std.afz* dez(std.afz* self)
     {
         *(int*)self = 0;
-        *(int*)(checked((IntPtr)self) + 4) = 0;
+        *(int*)((byte*)self + 4) = 0;
         return self;
     }
 
     internal static unsafe void dfa(std.afs* self, std.afs* _Other)
     {
-        std._Ref_count_base* intPtr = (std._Ref_count_base*)(*(int*)(checked((IntPtr)self) + 4));
-        *(int*)(checked((IntPtr)self) + 4) = *(int*)(checked((IntPtr)_Other) + 4);
-        *(int*)(checked((IntPtr)_Other) + 4) = (int)intPtr;
+        std._Ref_count_base* intPtr = (std._Ref_count_base*)(*(int*)((byte*)self + 4));
+        *(int*)((byte*)self + 4) = *(int*)((byte*)_Other + 4);
+        *(int*)((byte*)_Other + 4) = (int)intPtr;
         License* intPtr2 = *(License**)self;
         *(int*)self = *(int*)_Other;
         *(int*)_Other = (int)intPtr2;
@@ -622,17 +584,17 @@ internal partial class Module1
     internal static unsafe std.afs* des(std.afs* self, std.afs* _Right)
     {
         *(int*)self = *(int*)_Right;
-        *(int*)(checked((IntPtr)self) + 4) = *(int*)(checked((IntPtr)_Right) + 4);
+        *(int*)((byte*)self + 4) = *(int*)((byte*)_Right + 4);
         *(int*)_Right = 0;
-        *(int*)(checked((IntPtr)_Right) + 4) = 0;
+        *(int*)((byte*)_Right + 4) = 0;
         return self;
     }
 
     internal static unsafe void dfb(std.afz* self, std.afz* _Right)
     {
-        std._Ref_count_base* intPtr = (std._Ref_count_base*)(*(int*)(checked((IntPtr)self) + 4));
-        *(int*)(checked((IntPtr)self) + 4) = *(int*)(checked((IntPtr)_Right) + 4);
-        *(int*)(checked((IntPtr)_Right) + 4) = (int)intPtr;
+        std._Ref_count_base* intPtr = (std._Ref_count_base*)(*(int*)((byte*)self + 4));
+        *(int*)((byte*)self + 4) = *(int*)((byte*)_Right + 4);
+        *(int*)((byte*)_Right + 4) = (int)intPtr;
         License* intPtr2 = *(License**)self;
         *(int*)self = *(int*)_Right;
         *(int*)_Right = (int)intPtr2;
@@ -641,23 +603,22 @@ internal partial class Module1
     internal static unsafe std.afz* dez(std.afz* self, std.afz* _Right)
     {
         *(int*)self = *(int*)_Right;
-        *(int*)(checked((IntPtr)self) + 4) = *(int*)(checked((IntPtr)_Right) + 4);
+        *(int*)((byte*)self + 4) = *(int*)((byte*)_Right + 4);
         *(int*)_Right = 0;
-        *(int*)(checked((IntPtr)_Right) + 4) = 0;
+        *(int*)((byte*)_Right + 4) = 0;
         return self;
     }
 
     internal static unsafe std.ys* dfc(std.ys* self)
     {
         *(sbyte*)self = 0;
-        ConstructProductLicense((ProductLicense*)((IntPtr)self + 4));
+        ConstructProductLicense((ProductLicense*)((byte*)self + 4));
         return self;
     }
 
     internal static unsafe bool dfd(std.afs* _Left, void* _Right)
     {
-        sbyte b = (sbyte)((*(int*)_Left == 0) ? 1 : 0);
-        return b != 0;
+        return *(int*)_Left == 0;
     }
 
     internal static unsafe std.afs* dfe(std.afs* _Arg)
@@ -726,7 +687,7 @@ internal partial class Module1
 
     internal static unsafe void dhg(std.hm* self)
     {
-        std.hm* ptr = (std.hm*)(checked((IntPtr)self) + 104);
+        std.hm* ptr = (std.hm*)((byte*)self + 104);
         dhi(ptr);
         DestroyStreamBase((std.hu*)ptr);
     }
@@ -734,13 +695,13 @@ internal partial class Module1
     internal static unsafe std.afs* des(std.afs* self, void* nullPtr)
     {
         *(int*)self = 0;
-        *(int*)(checked((IntPtr)self) + 4) = 0;
+        *(int*)((byte*)self + 4) = 0;
         return self;
     }
 
     internal static unsafe bool dhl(std.hq.sentry* self)
     {
-        return *(sbyte*)(checked((IntPtr)self) + 4) != 0;
+        return *(sbyte*)((byte*)self + 4) != 0;
     }
 
     internal static unsafe bool dho(std.cs* self)
@@ -751,24 +712,24 @@ internal partial class Module1
     internal static unsafe std.cs* dhp(std.cs* self, std.ht* _Sb)
     {
         *(sbyte*)self = 0;
-        *(int*)(checked((IntPtr)self) + 4) = (int)_Sb;
+        *(int*)((byte*)self + 4) = (int)_Sb;
         return self;
     }
 
     internal static unsafe std.ahk* dht(std.ahk* self, tm* _Tptr_arg, sbyte* _Fmt_arg)
     {
         *(int*)self = (int)_Tptr_arg;
-        *(int*)(checked((IntPtr)self) + 4) = (int)_Fmt_arg;
-        *(int*)(checked((IntPtr)self) + 8) = (int)_Fmt_arg;
+        *(int*)((byte*)self + 4) = (int)_Fmt_arg;
+        *(int*)((byte*)self + 8) = (int)_Fmt_arg;
         if (*_Fmt_arg != 0)
         {
             sbyte* ptr = _Fmt_arg;
             do
             {
-                ptr = checked(unchecked((sbyte*)((nint)ptr + (nint)1)));
+                ptr++;
             }
             while (*ptr != 0);
-            *(int*)(checked((IntPtr)self) + 8) = (int)ptr;
+            *(int*)((byte*)self + 8) = (int)ptr;
         }
 
         return self;
@@ -776,29 +737,29 @@ internal partial class Module1
 
     internal static unsafe void dib(std.ahl* self)
     {
-        License* ptr = (License*)(checked((IntPtr)self) + 12);
-        cho((std.xn*)((IntPtr)ptr + 88));
+        License* ptr = (License*)((byte*)self + 12);
+        cho((std.xn*)((byte*)ptr + 88));
     }
 
     internal static unsafe License* dic(std.ahl* self)
     {
-        return (License*)(checked((IntPtr)self) + 12);
+        return (License*)((byte*)self + 12);
     }
 
     internal static unsafe std.ahk* did(std.ahk* self, tm* _Tptr_arg, sbyte* _Fmt_arg)
     {
         *(int*)self = (int)_Tptr_arg;
-        *(int*)(checked((IntPtr)self) + 4) = (int)_Fmt_arg;
-        *(int*)(checked((IntPtr)self) + 8) = (int)_Fmt_arg;
+        *(int*)((byte*)self + 4) = (int)_Fmt_arg;
+        *(int*)((byte*)self + 8) = (int)_Fmt_arg;
         if (*_Fmt_arg != 0)
         {
             sbyte* ptr = _Fmt_arg;
             do
             {
-                ptr = checked(unchecked((sbyte*)((nint)ptr + (nint)1)));
+                ptr++;
             }
             while (*ptr != 0);
-            *(int*)(checked((IntPtr)self) + 8) = (int)ptr;
+            *(int*)((byte*)self + 8) = (int)ptr;
         }
 
         return self;
@@ -806,7 +767,7 @@ internal partial class Module1
 
     internal static unsafe void* die(License* self, uint _Flags)
     {
-        cho((std.xn*)((IntPtr)self + 88));
+        cho((std.xn*)((byte*)self + 88));
         if ((_Flags & 1) != 0)
         {
             delete(self, 100u);
@@ -822,25 +783,25 @@ internal partial class Module1
 
     internal static unsafe void dij(std.afs* self, License* _Px, std._Ref_count_base* _Rx)
     {
-        uint num = (uint)(*(int*)(checked((IntPtr)self) + 4));
+        uint num = (uint)(*(int*)((byte*)self + 4));
         if (num != 0)
         {
             del(num);
         }
 
-        *(int*)(checked((IntPtr)self) + 4) = (int)_Rx;
+        *(int*)((byte*)self + 4) = (int)_Rx;
         *(int*)self = (int)_Px;
     }
 
     internal static unsafe void dim(std.afz* self, License* _Other_ptr, std._Ref_count_base* _Other_rep)
     {
-        uint num = (uint)(*(int*)(checked((IntPtr)self) + 4));
+        uint num = (uint)(*(int*)((byte*)self + 4));
         if (num != 0)
         {
             del(num);
         }
 
-        *(int*)(checked((IntPtr)self) + 4) = (int)_Other_rep;
+        *(int*)((byte*)self + 4) = (int)_Other_rep;
         *(int*)self = (int)_Other_ptr;
     }
 
@@ -859,11 +820,11 @@ internal partial class Module1
     {
         if (AlwaysNoConversion((std.codecvt_base*)_Newpcvt))
         {
-            *(int*)(checked((IntPtr)self) + 56) = 0;
+            *(int*)((byte*)self + 56) = 0;
         }
         else
         {
-            *(int*)(checked((IntPtr)self) + 56) = (int)_Newpcvt;
+            *(int*)((byte*)self + 56) = (int)_Newpcvt;
             InitBuffer((std.ht*)self);
         }
     }
@@ -877,14 +838,11 @@ internal partial class Module1
                 return _S;
             }
 
-            checked
-            {
-                ++_S;
-                _N--;
-            }
+            ++_S;
+            _N--;
         }
 
-        return (char*)0;
+        return null;
     }
 
     internal static unsafe int wmemcmp(char* _S1, char* _S2, uint _N)
@@ -902,12 +860,9 @@ internal partial class Module1
                 return num;
             }
 
-            checked
-            {
-                ++_S1;
-                ++_S2;
-                _N--;
-            }
+            ++_S1;
+            ++_S2;
+            _N--;
         }
 
         return 0;
@@ -919,11 +874,8 @@ internal partial class Module1
         while (0u < _N)
         {
             *ptr = _C;
-            checked
-            {
-                ++ptr;
-                _N--;
-            }
+            ++ptr;
+            _N--;
         }
 
         return _S;
@@ -963,16 +915,12 @@ internal partial class Module1
                         num2 = -num2;
                     }
 
-                    result = num2;
-                    return result;
+                    return num2;
                 }
 
-                checked
-                {
-                    ++ptr2;
-                    ++ptr;
-                    num--;
-                }
+                ++ptr2;
+                ++ptr;
+                num--;
             }
 
             result = 0;
@@ -997,7 +945,7 @@ internal partial class Module1
                 ptr++;
             } while (*ptr != 0);
 
-            result = checked(unchecked((uint)((nint)unchecked((nint)((void*)ptr)) - (nint)((void*)_First) >> 1)));
+            result = (uint)(ptr - _First);
         }
 
         return result;
@@ -1019,15 +967,11 @@ internal partial class Module1
             {
                 if (*ptr == *_Ch)
                 {
-                    result = ptr;
-                    return result;
+                    return ptr;
                 }
 
-                checked
-                {
-                    ++ptr;
-                    num--;
-                }
+                ++ptr;
+                num--;
             }
 
             result = null;
@@ -1044,11 +988,8 @@ internal partial class Module1
         while (0 < num)
         {
             *ptr = _Ch;
-            checked
-            {
-                ++ptr;
-                num--;
-            }
+            ++ptr;
+            num--;
         }
 
         return _First;
@@ -1056,7 +997,7 @@ internal partial class Module1
 
     internal static unsafe std.locale* bju(std.locale* self)
     {
-        *(int*)(checked((IntPtr)self) + 4) = (int)InitLocale(true);
+        *(int*)((byte*)self + 4) = (int)InitLocale(true);
         return self;
     }
 
@@ -1073,15 +1014,12 @@ internal partial class Module1
 
     internal static unsafe bool dmf(std.experimental.filesystem.v1.path* self)
     {
-        sbyte b = (sbyte)((*(int*)(checked((IntPtr)self) + 16) == 0) ? 1 : 0);
-        return b != 0;
+        return *(int*)((byte*)self + 16) == 0;
     }
 
     internal static unsafe bool dmt(std.ajz* self, std.ajz* _Right)
     {
-        sbyte b = (sbyte)((*(int*)self == *(int*)_Right) ? 1 : 0);
-        sbyte b2 = (sbyte)((b == 0) ? 1 : 0);
-        return b2 != 0;
+        return *(int*)self != *(int*)_Right;
     }
 
     internal static unsafe std.aki* dmu(std.aki* self)
@@ -1097,7 +1035,7 @@ internal partial class Module1
 
     internal static unsafe std.aki* dmw(std.xn* self, std.aki* _ByteBuffer)
     {
-        *(int*)_ByteBuffer = *(int*)(checked((IntPtr)self) + 4);
+        *(int*)_ByteBuffer = *(int*)((byte*)self + 4);
         return _ByteBuffer;
     }
 
@@ -1109,7 +1047,7 @@ internal partial class Module1
 
     internal static unsafe void dna(std.ako* self)
     {
-        uint num = (uint)(*(int*)(checked((IntPtr)self) + 4));
+        uint num = (uint)(*(int*)((byte*)self + 4));
         if (num != 0)
         {
             del(num);
@@ -1118,62 +1056,51 @@ internal partial class Module1
 
     internal static unsafe std.gh* dnb(std.gh* _Str, char* _First, uint _Size, std.locale* __unnamed003)
     {
-        return don(_Str, _First, checked((char*)((nint)unchecked((IntPtr)(_Size * 2u)) + (nint)_First)));
+        return don(_Str, _First, _First + _Size);
     }
 
     internal static unsafe bool dnd(std.experimental.filesystem.v1.ake* self, std.experimental.filesystem.v1.ake* _Right)
     {
-        int result;
-        if (*(int*)self == *(int*)_Right && *(int*)(checked((IntPtr)self) + 28) == *(int*)(checked((IntPtr)_Right) + 28))
-        {
-            result = 1;
-        }
-        else
-        {
-            result = 0;
-        }
-
-        return (byte)((byte)result == 0 ? 1 : 0) != 0;
+        return !(*(int*)self == *(int*)_Right && *(int*)((byte*)self + 28) == *(int*)((byte*)_Right + 28));
     }
 
     internal unsafe static std.experimental.filesystem.v1.ake* dne(std.experimental.filesystem.v1.ake* self)
     {
-        uint num = (uint)(*(int*)(checked((IntPtr)self) + 28));
-        *(int*)(checked((IntPtr)self) + 28) = 0;
+        uint num = (uint)(*(int*)((byte*)self + 28));
+        *(int*)((byte*)self + 28) = 0;
         uint num3 = 0u;
         uint num2;
         do
         {
             num2 = num3;
             dnf(self);
-            num3 = (uint)(*(int*)(checked((IntPtr)self) + 28));
+            num3 = (uint)(*(int*)((byte*)self + 28));
         }
         while (num3 < num);
-        *(int*)(checked((IntPtr)self) + 28) = unchecked((int)num2);
+        *(int*)((byte*)self + 28) = (int)num2;
         dof(self);
         return self;
     }
 
     internal static unsafe std.experimental.filesystem.v1.path* dng(std.experimental.filesystem.v1.ake* self)
     {
-        return (std.experimental.filesystem.v1.path*)(checked((IntPtr)self) + 4);
+        return (std.experimental.filesystem.v1.path*)((byte*)self + 4);
     }
 
     internal static unsafe bool dnk(std.gh* self)
     {
-        sbyte b = (sbyte)((*(int*)(checked((IntPtr)self) + 16) == 0) ? 1 : 0);
-        return b != 0;
+        return *(int*)((byte*)self + 16) == 0;
     }
 
     internal static unsafe uint dnl(std.gh* self)
     {
-        return (uint)(*(int*)(checked((IntPtr)self) + 16));
+        return (uint)(*(int*)((byte*)self + 16));
     }
 
     internal static unsafe char* dnn(std.gh* self, uint _Off)
     {
         char* ptr;
-        if (8u <= (uint)(*(int*)(checked((IntPtr)self) + 20)))
+        if (8u <= (uint)(*(int*)((byte*)self + 20)))
         {
             ptr = *(char**)self;
         }
@@ -1182,13 +1109,13 @@ internal partial class Module1
             ptr = (char*)self;
         }
 
-        return checked((char*)((nint)unchecked((IntPtr)(_Off * 2u)) + (nint)ptr));
+        return ptr + _Off;
     }
 
     internal static unsafe char* ekw(std.gh* self, uint _Off)
     {
         char* ptr;
-        if (8u <= (uint)(*(int*)(checked((IntPtr)self) + 20)))
+        if (8u <= (uint)(*(int*)((byte*)self + 20)))
         {
             ptr = *(char**)self;
         }
@@ -1197,13 +1124,13 @@ internal partial class Module1
             ptr = (char*)self;
         }
 
-        return checked((char*)((nint)unchecked((IntPtr)(_Off * 2u)) + (nint)ptr));
+        return ptr + _Off;
     }
 
     internal static unsafe std.cw* dno(std.gh* self, std.cw* _Elem)
     {
         char* ptr;
-        if (8u <= (uint)(*(int*)(checked((IntPtr)self) + 20)))
+        if (8u <= (uint)(*(int*)((byte*)self + 20)))
         {
             ptr = *(char**)self;
         }
@@ -1212,14 +1139,14 @@ internal partial class Module1
             ptr = (char*)self;
         }
 
-        *(int*)_Elem = unchecked((int)((long)(*(int*)(checked((IntPtr)self) + 16)) * 2L + (long)ptr));
+        *(int*)_Elem = (int)(ptr + *(int*)((byte*)self + 16));
         return _Elem;
     }
 
     internal static unsafe std.cw* dnp(std.gh* self, std.cw* _Elem)
     {
         char* ptr;
-        if (8u <= (uint)(*(int*)(checked((IntPtr)self) + 20)))
+        if (8u <= (uint)(*(int*)((byte*)self + 20)))
         {
             ptr = *(char**)self;
         }
@@ -1246,7 +1173,7 @@ internal partial class Module1
     internal static unsafe std.aip* dkc(std.aip* self, std.fm* _Str, int _Mode, int _Prot)
     {
         sbyte* ptr;
-        if (16u <= (uint)(*(int*)(checked((IntPtr)_Str) + 20)))
+        if (16u <= (uint)(*(int*)((byte*)_Str + 20)))
         {
             ptr = *(sbyte**)_Str;
         }
@@ -1265,8 +1192,7 @@ internal partial class Module1
 
     internal static unsafe bool dnt(std.ajz* self, std.ajz* _Right)
     {
-        sbyte b = (sbyte)((*(int*)self == *(int*)_Right) ? 1 : 0);
-        return b != 0;
+        return *(int*)self == *(int*)_Right;
     }
 
     internal static unsafe std.ajz* dnu(std.ajz* self)
@@ -1324,7 +1250,7 @@ internal partial class Module1
 
     internal static unsafe void doe(std.ali* self)
     {
-        uint num = (uint)(*(int*)(checked((IntPtr)self) + 4));
+        uint num = (uint)(*(int*)((byte*)self + 4));
         if (num != 0)
         {
             del(num);
@@ -1333,16 +1259,6 @@ internal partial class Module1
 
     internal static unsafe bool dog(std.experimental.filesystem.v1.ake* self, std.experimental.filesystem.v1.ake* _Right)
     {
-        int result;
-        if (*(int*)self == *(int*)_Right && *(int*)(checked((IntPtr)self) + 28) == *(int*)(checked((IntPtr)_Right) + 28))
-        {
-            result = 1;
-        }
-        else
-        {
-            result = 0;
-        }
-
-        return (byte)result != 0;
+        return *(int*)self == *(int*)_Right && *(int*)((byte*)self + 28) == *(int*)((byte*)_Right + 28);
     }
 }
