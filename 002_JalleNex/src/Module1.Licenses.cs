@@ -8,11 +8,6 @@ using System.ServiceProcess;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
-using utf16string = System.String;
-using utf32string = System.String;
-using ptrdiff_t = System.Int32;
-using size_t = System.Int32;
-
 unsafe partial class Module1
 {
     internal static byte** chx(std.xo* self) {
